@@ -245,7 +245,7 @@ namespace Wp7Theme
         public Post[] getWall(string userID)
         {
             string jsonOut = clsNet.downloadURLToFile("https://graph.facebook.com/" + userID + "/feed?access_token=" + authtoken);
-            JObject jo = JObject.Parse(jsonOut);
+            JObject jo = JsonConvert.DeserializeObject<JObject>(jsonOut, new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
             Post[] posts = new Post[jo.SelectToken("data").Count()];
             int bb = 0;
 
@@ -299,7 +299,7 @@ namespace Wp7Theme
         {
             string jsonOut = clsNet.downloadURLToFile("https://graph.facebook.com/me/home?access_token=" + authtoken);           
 
-            JObject jo = JObject.Parse(jsonOut);
+            JObject jo = JsonConvert.DeserializeObject<JObject>(jsonOut, new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
 
             Post[] posts = new Post[jo.SelectToken("data").Count()];
             int bb = 0;
