@@ -13,7 +13,6 @@ using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
-using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -113,7 +112,7 @@ namespace GraphServer
             string method = request.HttpMethod, what = path.Length > 1 ? path[1] : "";
             byte[] body = new BinaryReader(request.InputStream).ReadBytes((int)Math.Max(request.ContentLength64, 0));
             NameValueCollection form = request.ContentType != null && request.ContentType.StartsWith("application/x-www-form-urlencoded")
-                ? HttpUtility.ParseQueryString(Encoding.UTF8.GetString(body)) : new NameValueCollection();
+                ? Form(Encoding.UTF8.GetString(body)) : new NameValueCollection();
 
             if (path[0] == "oauth" && what == "access_token" && method == "POST")
             {
@@ -174,6 +173,21 @@ namespace GraphServer
             else
                 throw new KeyNotFoundException("Unknown path.");
             return Encoding.UTF8.GetBytes(result.ToString(Formatting.None));
+        }
+
+        /// <summary>
+        /// Reads form fields; System.Web's parser is not used, as under Mono it takes over the
+        /// process's appSettings.
+        /// </summary>
+        static NameValueCollection Form(string text)
+        {
+            NameValueCollection form = new NameValueCollection();
+            foreach (string field in text.Split('&').Where(f => f != ""))
+            {
+                string[] pair = (field + "=").Split('=');
+                form[Uri.UnescapeDataString(pair[0].Replace('+', ' '))] = Uri.UnescapeDataString(pair[1].Replace('+', ' '));
+            }
+            return form;
         }
 
         string SignIn(NameValueCollection form)
