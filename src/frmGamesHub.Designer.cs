@@ -163,6 +163,7 @@ namespace Wp7Theme
             this.Name = "frmGamesHub";
             this.Text = "frmGamesHub";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Load += new System.EventHandler(this.frmGamesHub_Load);
             this.panel1.ResumeLayout(false);
             this.pEditMode.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using Wp7Theme;
 using Xunit;
 
@@ -54,7 +55,12 @@ static class Ui
 
     public static void Tap(Control control)
     {
-        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        Raise(control, "OnClick", EventArgs.Empty);
+    }
+
+    public static void Raise(Control control, string method, EventArgs e)
+    {
+        typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
     }
 
     public static void Tap(Form form, string name)
@@ -76,13 +82,27 @@ static class Ui
     /// </summary>
     public static void SignIn()
     {
+        AnswerSignIn();
+        clsNet.fb.Login();
+    }
+
+    public static void AnswerSignIn()
+    {
         OnShown<frmFacebookLogin>(login =>
         {
             Get<TextBox>(login, "txtEmail").Text = "anna@example.com";
             Get<TextBox>(login, "txtPassword").Text = "anna-pass";
             Tap(login, "btnLogin");
         });
-        clsNet.fb.Login();
+    }
+
+    /// <summary>
+    /// What the Graph stand-in answers Anna at path.
+    /// </summary>
+    public static JObject Graph(string path)
+    {
+        string token = clsNet.HttpPost("https://graph.facebook.com/oauth/access_token", "email=anna%40example.com&password=anna-pass").Substring(13);
+        return JObject.Parse(clsNet.downloadURLToFile("https://graph.facebook.com/" + path + "?access_token=" + token));
     }
 
     [DllImport("libc")] static extern int dup(int fd);
