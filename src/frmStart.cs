@@ -7,7 +7,8 @@ namespace Wp7Theme
 {
     /// <summary>
     /// The start screen: one tile a hub. The tiles lie at x 510 of a two-page panel, so the panel
-    /// is shifted one page left to show them. A tap on a tile shows the form its target names.
+    /// is shifted one page left to show them; like the tiles, it is laid out in unscaled pixels. A
+    /// tap on a tile shows the form its target names.
     /// </summary>
     public class frmStart : Form
     {
@@ -79,8 +80,7 @@ namespace Wp7Theme
             // 
             // frmStart
             // 
-            this.AutoScaleDimensions = new SizeF(192F, 192F);
-            this.AutoScaleMode = AutoScaleMode.Dpi;
+            this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.FromArgb(53, 53, 53);
             this.ClientSize = new Size(480, 800);
             this.Controls.Add(this.panel1);
