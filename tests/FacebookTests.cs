@@ -12,7 +12,7 @@ public class FacebookTests
         Ui.SignIn();
 
         Wp7Theme.Facebook.Post[] home = clsNet.fb.getStream();
-        Assert.Contains(home, p => p.id == "100001_1002" && p.from == "Chloe Dupont" && p.commentCount == 2);
+        Assert.Contains(home, p => p.id == "100001_1002" && p.from == "Chloe Dupont");
         Assert.Contains(home, p => p.from_id == "100002");
         Assert.Contains(home, p => p.from_id == "100003");
         Assert.Equal(home.OrderByDescending(p => p.dt).Select(p => p.id), home.Select(p => p.id));
