@@ -52,18 +52,4 @@ public class PhoneTests
         Assert.Equal("Failed to send.", shown);
         Assert.False(File.Exists("sms_outbox.txt"));
     }
-
-    [Fact]
-    public void TakePhotoAttachesIt()
-    {
-        frmUpdateStatus form = new frmUpdateStatus();
-        form.Show();
-
-        Ui.Tap(form, "btnPhoto");
-
-        Assert.True(Ui.Get<Label>(form, "attachedLbl").Visible);
-        Assert.Equal("Attached: 1 photo", Ui.Get<Label>(form, "attachedLbl").Text);
-        Assert.True(Ui.Get<Button>(form, "button2").Visible);
-        form.Close();
-    }
 }

@@ -66,12 +66,15 @@ public class StartTests : IDisposable
     }
 
     [Fact]
-    public void SharedPhotoGoesToTheUploadsAlbumWithItsCaption()
+    public void TakenPhotoIsAttachedAndSharedToTheUploadsAlbumWithItsCaption()
     {
         clsNet.fb.Login();
         frmUpdateStatus share = new frmUpdateStatus();
         share.Show();
         Ui.Tap(share, "btnPhoto");
+        Assert.True(Ui.Get<Label>(share, "attachedLbl").Visible);
+        Assert.Equal("Attached: 1 photo", Ui.Get<Label>(share, "attachedLbl").Text);
+        Assert.True(Ui.Get<Button>(share, "button2").Visible);
         Ui.Get<TextBox>(share, "txtStatus").Text = "At the beach";
 
         Ui.Tap(share, "btnShare");
