@@ -184,6 +184,7 @@ namespace Wp7Theme
 
         /// <summary>
         /// Makes one extra request per album and uses the first photo's source as the album image.
+        /// An album whose first photo can't be read is left out.
         /// </summary>
         public FBAlbum[] getFacebookAlbums()
         {
@@ -217,6 +218,7 @@ namespace Wp7Theme
                 }
             }
 
+            Array.Resize(ref albums, bb);
             return albums;
         }
 
@@ -367,17 +369,17 @@ namespace Wp7Theme
             // matches the split token below and is not taken as a new post.
             jsonOut = jsonOut.Replace("\"comments\":{\"data\":[{\"", "LISTCOMMENTS");
             string[] _stream = func.explode(jsonOut, "{\"id\":\"");
-            Post[] stream = new Post[_stream.Length-1];
+            Post[] stream = new Post[_stream.Length];
             int bb = 0;
 
             bb = 1; // discard the first one
 
-            for (; bb < _stream.Length-1; bb++)
+            for (; bb < _stream.Length; bb++)
             {
                 stream[bb] = new Post();
                 string[] explode;
-                explode = func.explode(_stream[bb], "\"id\":\"");
-                explode = func.explode(explode[1], "\"");
+                // The split token took the post's opening id key, so the piece starts with its id.
+                explode = func.explode(_stream[bb], "\"");
                 stream[bb].id = explode[0];
 
                 explode = func.explode(_stream[bb], "\"from\":{");
@@ -439,7 +441,7 @@ namespace Wp7Theme
 
             }
 
-            return stream;
+            return stream.Skip(1).ToArray();
         }
 
     }

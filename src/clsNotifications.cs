@@ -82,6 +82,7 @@ namespace Wp7Theme
                             UseShellExecute = true
                         };
                         proc.Start();
+                        proc.Dispose();
                         break;
                     case "VIEW_EMAIL":
                         proc = new System.Diagnostics.Process();
@@ -91,10 +92,12 @@ namespace Wp7Theme
                             UseShellExecute = true
                         };
                         proc.Start();
+                        proc.Dispose();
                         break;
 
                 }
             }
+            form.Dispose();
         }
     }
 }

@@ -28,9 +28,11 @@ namespace Wp7Theme
             using (Graphics g = Graphics.FromImage(bmp))
             {
                 g.Clear(Color.FromArgb(50, 50, 50));
-                g.DrawImage(new Bitmap(IconPath), 0, 0);
+                using (Bitmap icon = new Bitmap(IconPath))
+                    g.DrawImage(icon, 0, 0);
 
-                g.DrawString(Caption, new Font("Arial", 13, FontStyle.Regular), new SolidBrush(Color.FromArgb(255, 255, 255)), new RectangleF(65, 10, 400, 50));
+                using (Font font = new Font("Arial", 13, FontStyle.Regular))
+                    g.DrawString(Caption, font, Brushes.White, new RectangleF(65, 10, 400, 50));
             }
 
             pb = new PictureBox();

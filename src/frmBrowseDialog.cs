@@ -52,6 +52,7 @@ namespace Wp7Theme
         {
             DirectoryInfo dir = new DirectoryInfo(path);
             FileInfo[] fi = dir.GetFiles(query);
+            Array.Resize(ref filepaths, i + fi.Length);
 
             foreach (FileInfo f in fi)
             {

@@ -27,13 +27,18 @@ namespace Wp7Theme
             using (Graphics g = Graphics.FromImage(b))
             {
                 g.Clear(Color.FromArgb(53, 53, 53));
-                g.DrawString(lblMsgText, new Font("Segoe WP", 11, FontStyle.Regular), new SolidBrush(Color.White), new RectangleF(5, 5, 470, 150));
-                g.DrawString(btnHideText, new Font("Segoe WP", 12, FontStyle.Regular), new SolidBrush(Color.White), new RectangleF(330, 150, 480, 200));
+                using (Font msgFont = new Font("Segoe WP", 11, FontStyle.Regular), hideFont = new Font("Segoe WP", 12, FontStyle.Regular))
+                {
+                    g.DrawString(lblMsgText, msgFont, Brushes.White, new RectangleF(5, 5, 470, 150));
+                    g.DrawString(btnHideText, hideFont, Brushes.White, new RectangleF(330, 150, 480, 200));
+                }
             }
             bar.Image=b;
 
             b = new Bitmap(bg.Image);
-            Blending.DrawAlpha(Graphics.FromImage(b), global::Wp7Theme.Properties.Resources.huge_black, 150, 0, 0);
+            using (Graphics g = Graphics.FromImage(b))
+                Blending.DrawAlpha(g, global::Wp7Theme.Properties.Resources.huge_black, 150, 0, 0);
+            bg.Image.Dispose();
             bg.Image = b;
             accelTim.Enabled = true;
         }
@@ -99,8 +104,9 @@ namespace Wp7Theme
         {
             this.bg = new System.Windows.Forms.PictureBox();
             this.bar = new System.Windows.Forms.PictureBox();
-            this.accelTim = new System.Windows.Forms.Timer();
-            this.bounceTim = new System.Windows.Forms.Timer();
+            this.components = new System.ComponentModel.Container();
+            this.accelTim = new System.Windows.Forms.Timer(this.components);
+            this.bounceTim = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // bg

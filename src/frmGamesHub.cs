@@ -60,14 +60,17 @@ namespace Wp7Theme
         private void loadSettings()
         {
             string savedOptions;
-            byte[] options = new byte[1024];
+            byte[] options;
             bool err = false;
             try
             {
-                FileStream fsOutput = new FileStream("\\wp7s_gameshub.txt", FileMode.Open);
-                fsOutput.Read(options, 0, Convert.ToInt32(fsOutput.Length));
-                savedOptions = Encoding.ASCII.GetString(options, 0, Convert.ToInt32(fsOutput.Length));
-                fsOutput.Close();
+                using (FileStream fsOutput = new FileStream("\\wp7s_gameshub.txt", FileMode.Open))
+                {
+                    options = new byte[fsOutput.Length];
+                    fsOutput.Read(options, 0, Convert.ToInt32(fsOutput.Length));
+                    savedOptions = Encoding.ASCII.GetString(options, 0, Convert.ToInt32(fsOutput.Length));
+                    fsOutput.Close();
+                }
             }
             catch
             {
@@ -82,8 +85,13 @@ namespace Wp7Theme
             {
                 gameExes.Clear();
                 gameImgs.Clear();
-                // Clear only drops the references. The old PictureBoxes stay as children of
-                // panel1.
+                // Disposing the old PictureBoxes takes them out of panel1. Their images are
+                // disposed with them.
+                foreach (PictureBox icon in gameIcons)
+                {
+                    if (icon.Image != null) icon.Image.Dispose();
+                    icon.Dispose();
+                }
                 gameIcons.Clear();
                 this.lblNoData.Visible = false;
                 string[] split;
@@ -171,8 +179,8 @@ namespace Wp7Theme
                                 newData += "{" + gameExes[i] + ":" + gameImgs[i];
                             }
 
-                            // Every existing icon is hidden because the reload below adds fresh
-                            // PictureBoxes without removing the old ones.
+                            // Every existing icon is hidden. The reload below disposes them and
+                            // adds fresh PictureBoxes.
                             gameIcons[i].Visible = false;
                         }
                     }
@@ -243,6 +251,7 @@ namespace Wp7Theme
                         if (curPanel == 0) destX = 0;
                         if (curPanel == 1) destX = -this.Width;
                         this.timPandorma.Enabled = true;
+                        curStep = 0;
                     }
                 }
                 // A jump of more than 40 pixels counts as a swipe, not a long press.

@@ -41,22 +41,29 @@ namespace Wp7Theme
 
         /// <summary>
         /// Runs off the UI thread, so it only fills fields. timer1_Tick copies them into controls
-        /// on the UI thread.
+        /// on the UI thread. If the profile can't be read, only the loading bars are cleared.
         /// </summary>
         private void _downloadFb()
         {
-            global::Facebook.Entity.User me = clsNet.fb.fb.GetUserInfo();
-            fb_Img = me.PictureBig;
+            try
+            {
+                global::Facebook.Entity.User me = clsNet.fb.fb.GetUserInfo();
+                fb_Img = me.PictureBig;
 
-            Facebook.Post status = clsNet.fb.getStatus(clsNet.fb.fb.UserId);
-            fbStatusTime = clsNet.fb.getRelTime(status.dt);
-            fbStatus = status.message;
-            fbName = me.Name;
+                Facebook.Post status = clsNet.fb.getStatus(clsNet.fb.fb.UserId);
+                fbStatusTime = clsNet.fb.getRelTime(status.dt);
+                fbStatus = status.message;
+                fbName = me.Name;
 
-            // The flags are raised only after every field is set, so the tick never shows partial
-            // data.
-            newFbData = true;
-            clearNotification = true;
+                // The flags are raised only after every field is set, so the tick never shows
+                // partial data.
+                newFbData = true;
+                clearNotification = true;
+            }
+            catch
+            {
+                clearNotification = true;
+            }
         }
 
         private void btnShare_Click(object sender, EventArgs e)
@@ -70,6 +77,7 @@ namespace Wp7Theme
 
             frmUpdateStatus f = new frmUpdateStatus();
             f.ShowDialog();
+            f.Dispose();
         }
 
 

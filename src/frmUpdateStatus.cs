@@ -95,6 +95,7 @@ namespace Wp7Theme
                 button2.Visible = true;
                 attachedLbl.Visible = true;
             }
+            ccd.Dispose();
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace Microsoft.WindowsMobile.Forms
 
     public enum CameraCaptureStillQuality { Normal }
 
-    public class CameraCaptureDialog
+    public class CameraCaptureDialog : System.ComponentModel.Component
     {
         public CameraCaptureMode Mode { get; set; }
         public Size Resolution { get; set; }

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using Wp7Theme;
 using Xunit;
@@ -27,6 +28,33 @@ public class DialogTests
         Assert.Equal(0, barTop);
         Assert.InRange(shade.R, 90, 120);
         behind.Close();
+    }
+
+    [Fact]
+    public void BrowseListsTheFilesOfTheFolderAndItsSubfoldersAndGivesTheChosenPath()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "wp7browse");
+        Directory.CreateDirectory(Path.Combine(folder, "more"));
+        for (int i = 0; i < 60; i++)
+        {
+            File.WriteAllText(Path.Combine(folder, "game" + i + ".lnk"), "");
+            File.WriteAllText(Path.Combine(folder, "more", "more" + i + ".lnk"), "");
+        }
+        File.WriteAllText(Path.Combine(folder, "notes.txt"), "");
+        frmBrowseDialog browse = new frmBrowseDialog { dirQ = folder, query = "*.lnk" };
+        int listed = 0;
+        Ui.OnShown<frmBrowseDialog>(shown =>
+        {
+            ListBox files = Ui.Get<ListBox>(shown, "filesList");
+            listed = files.Items.Count;
+            files.SelectedIndex = files.Items.IndexOf("more59");
+            Ui.Tap(shown, "button1");
+        });
+
+        Assert.Equal(DialogResult.OK, browse.ShowDialog());
+
+        Assert.Equal(120, listed);
+        Assert.Equal(Path.Combine(folder, "more", "more59.lnk"), browse.selectedPath);
     }
 
     [Fact]

@@ -62,11 +62,26 @@ public class FacebookTests
     {
         Ui.SignIn();
 
-        Wp7Theme.Facebook.FBAlbum coast = clsNet.fb.getFacebookAlbums().Single(a => a != null && a.title == "Coast");
+        // Drafts has no photo, so it is left out.
+        Wp7Theme.Facebook.FBAlbum[] albums = clsNet.fb.getFacebookAlbums();
+        Assert.All(albums, a => Assert.NotNull(a.src));
+        Wp7Theme.Facebook.FBAlbum coast = albums.Single(a => a.title == "Coast");
 
         Assert.Equal("Anna Berg", coast.from);
         Assert.Equal("http://m.facebook.com/album.php?aid=" + coast.id, coast.link);
         Assert.Equal(new System.Drawing.Size(64, 48), coast.src.Size);
+    }
+
+    [Fact]
+    public void OldStreamParserReadsTheFeedFromItsFirstPostToItsLast()
+    {
+        Ui.SignIn();
+
+        Wp7Theme.Facebook.Post[] home = clsNet.fb.getStream(), old = clsNet.fb.oldgetStream();
+
+        Assert.DoesNotContain(null, old);
+        Assert.Equal(new[] { home.First().id, home.Last().id }, new[] { old.First().id, old.Last().id });
+        Assert.Equal(home.Last().time, old.Last().time);
     }
 
     [Fact]

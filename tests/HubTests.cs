@@ -34,13 +34,12 @@ public class HubTests
     }
 
     /// <summary>
-    /// The shown icons in file order. A reload leaves the earlier icons under the new ones, so the
-    /// front one of each index is taken.
+    /// The shown icons in file order.
     /// </summary>
     static PictureBox[] Icons(frmGamesHub hub)
     {
         return Ui.Get<Panel>(hub, "panel1").Controls.OfType<PictureBox>().Where(p => p.Visible && p.Name.All(char.IsDigit))
-            .GroupBy(p => p.Name).Select(g => g.First()).OrderBy(p => int.Parse(p.Name)).ToArray();
+            .OrderBy(p => int.Parse(p.Name)).ToArray();
     }
 
     [Fact]
@@ -100,6 +99,54 @@ public class HubTests
         Assert.Empty(Icons(hub));
         Assert.False(Ui.Get<Label>(hub, "lblNoData").Visible);
         hub.Close();
+
+        // A list of over 1024 bytes is read whole.
+        hub = ShowHub(string.Concat(Enumerable.Range(0, 12).Select(i => Game("game-with-an-ordinary-long-name-" + i))));
+        Assert.Equal(12, Icons(hub).Length);
+        hub.Close();
+    }
+
+    [Fact]
+    public void SwipesTurnToTheSecondPageAndBack()
+    {
+        frmGamesHub hub = ShowHub(null);
+        Panel panel = Ui.Get<Panel>(hub, "panel1");
+        int x = 0;
+
+        foreach (int page in new[] { 1, 0, 1 })
+        {
+            for (int move = 0; move < 7; move++)
+                Ui.Raise(Ui.Get<PictureBox>(hub, "pbPan"), "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 1, x += page == 1 ? -10 : 10, 700, 0));
+            Ui.WaitFor(() => panel.Left == -page * hub.Width);
+            Assert.Equal(-page * hub.Width, panel.Left);
+            // The slide's next tick ends it and lets moves through again.
+            Thread.Sleep(100);
+            Application.DoEvents();
+        }
+        hub.Close();
+    }
+
+    [Fact]
+    public void MeHubStopsLoadingWhenTheProfileCannotBeRead()
+    {
+        Wp7Theme.Facebook signedIn = clsNet.fb;
+        // Never signed in, so the Graph refuses the profile.
+        clsNet.fb = new Wp7Theme.Facebook();
+        clsNet.facebookEnabled = true;
+        try
+        {
+            frmMe me = new frmMe();
+            me.Show();
+            Label[] bars = me.Controls.OfType<Label>().Where(l => l.Text == ".").ToArray();
+            Ui.WaitFor(() => bars.All(l => !l.Visible));
+            Assert.Equal(3, bars.Count(l => !l.Visible));
+            me.Close();
+        }
+        finally
+        {
+            clsNet.fb = signedIn;
+            clsNet.facebookEnabled = false;
+        }
     }
 
     static void LongPress(frmGamesHub hub)

@@ -224,7 +224,7 @@ namespace GraphServer
                 if (p.description != null)
                     post.Add("description", p.description);
                 post.Add("created_time", p.time);
-                post.Add("comments", new JObject(new JProperty("count", p.comments.Count), new JProperty("data", new JArray(p.comments))));
+                post.Add("comments", new JObject(new JProperty("data", new JArray(p.comments)), new JProperty("count", p.comments.Count)));
                 post.Add("likes", new JObject(new JProperty("count", p.likers.Count)));
                 yield return post;
             }
