@@ -39,7 +39,7 @@ namespace Wp7Theme
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.addBtn = new System.Windows.Forms.PictureBox();
             this.pbPan = new System.Windows.Forms.PictureBox();
-            this.timPandorma = new System.Windows.Forms.Timer();
+            this.timPanorama = new System.Windows.Forms.Timer();
             this.timHoldDown = new System.Windows.Forms.Timer();
             this.panel1.SuspendLayout();
             this.pEditMode.SuspendLayout();
@@ -142,10 +142,10 @@ namespace Wp7Theme
             this.pbPan.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pbPan_MouseDown);
             this.pbPan.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pbPan_MouseUp);
             // 
-            // timPandorma
+            // timPanorama
             // 
-            this.timPandorma.Interval = 30;
-            this.timPandorma.Tick += new System.EventHandler(this.timPandorma_Tick);
+            this.timPanorama.Interval = 30;
+            this.timPanorama.Tick += new System.EventHandler(this.timPanorama_Tick);
             // 
             // timHoldDown
             // 
@@ -181,7 +181,7 @@ namespace Wp7Theme
         private System.Windows.Forms.Panel pEditMode;
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.PictureBox addBtn;
-        private System.Windows.Forms.Timer timPandorma;
+        private System.Windows.Forms.Timer timPanorama;
         private System.Windows.Forms.Timer timHoldDown;
     }
 }

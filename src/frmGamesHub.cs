@@ -232,7 +232,7 @@ namespace Wp7Theme
         private void pbPan_MouseMove(object sender, MouseEventArgs e)
         {
             // Drag input is ignored while the snap animation runs.
-            if (this.timPandorma.Enabled == false)
+            if (this.timPanorama.Enabled == false)
             {
                 // Moves of 5 pixels or less count as jitter. Each larger move shifts panel1 by 5
                 // and adds one step toward a page change.
@@ -250,7 +250,7 @@ namespace Wp7Theme
                         if (curPanel > 0) curPanel--;
                         if (curPanel == 0) destX = 0;
                         if (curPanel == 1) destX = -this.Width;
-                        this.timPandorma.Enabled = true;
+                        this.timPanorama.Enabled = true;
                         curStep = 0;
                     }
                 }
@@ -272,7 +272,7 @@ namespace Wp7Theme
                         {
                             curPanel += 1;
                             if (curPanel == 1) destX = -this.Width;
-                            this.timPandorma.Enabled = true;
+                            this.timPanorama.Enabled = true;
                         }
                         curStep = 0;
                     }
@@ -281,12 +281,12 @@ namespace Wp7Theme
             lastX = e.X;
         }
 
-        private void timPandorma_Tick_1(object sender, EventArgs e)
+        private void timPanorama_Tick_1(object sender, EventArgs e)
         {
 
         }
 
-        private void timPandorma_Tick(object sender, EventArgs e)
+        private void timPanorama_Tick(object sender, EventArgs e)
         {
             if (this.panel1.Left != destX)
             {
@@ -311,7 +311,7 @@ namespace Wp7Theme
             }
             else
             {
-                this.timPandorma.Enabled = false;
+                this.timPanorama.Enabled = false;
             }
         }
 
