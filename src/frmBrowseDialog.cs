@@ -19,7 +19,7 @@ namespace Wp7Theme
         /// <summary>
         /// Count of files added so far, and the next free slot in filepaths.
         /// </summary>
-        private int i = 0;
+        private int fileCount = 0;
 
         public string dirQ = "";
         public string query = "";
@@ -52,7 +52,7 @@ namespace Wp7Theme
         {
             DirectoryInfo dir = new DirectoryInfo(path);
             FileInfo[] fi = dir.GetFiles(query);
-            Array.Resize(ref filepaths, i + fi.Length);
+            Array.Resize(ref filepaths, fileCount + fi.Length);
 
             foreach (FileInfo f in fi)
             {
@@ -61,8 +61,8 @@ namespace Wp7Theme
                 this.filesList.Items.Add(f.Name.Replace(".lnk",""));
                 // Paths are stored in the same order as the list items, so list index N maps to
                 // filepaths[N].
-                filepaths[i] = f.FullName;
-                i++;
+                filepaths[fileCount] = f.FullName;
+                fileCount++;
             }
         }
 

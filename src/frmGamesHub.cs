@@ -122,7 +122,7 @@ namespace Wp7Theme
                             gameIcons[count].Left = left;
                             gameIcons[count].BringToFront();
                             gameIcons[count].SizeMode = PictureBoxSizeMode.StretchImage;
-                            gameIcons[count].Click += new EventHandler(frmGamesHub_Click);
+                            gameIcons[count].Click += new EventHandler(gameIcon_Click);
                             gameIcons[count].MouseMove += new MouseEventHandler(pbPan_MouseMove);
                             // Icons are 200 wide with a 5 pixel gap. With the designer width of
                             // 960, the first row sits at lefts 5, 210, 415 and 620. Then left
@@ -144,7 +144,7 @@ namespace Wp7Theme
             }
         }
 
-        private void frmGamesHub_Click(object sender, EventArgs e)
+        private void gameIcon_Click(object sender, EventArgs e)
         {
             int index = Convert.ToInt16(((PictureBox)sender).Name);
             if (!isEditMode)

@@ -38,13 +38,13 @@ namespace Wp7Theme
         {
         }
 
-        private void txtComments_GotFocus(object sender, EventArgs e)
+        private void txtStatus_GotFocus(object sender, EventArgs e)
         {
             // Shows the soft keyboard only while the status box has focus.
             inputPanel1.Enabled = true;
         }
 
-        private void txtComments_LostFocus(object sender, EventArgs e)
+        private void txtStatus_LostFocus(object sender, EventArgs e)
         {
             inputPanel1.Enabled = false;
         }
@@ -154,8 +154,8 @@ namespace Wp7Theme
             this.txtStatus.Name = "txtStatus";
             this.txtStatus.Size = new Size(474, 99);
             this.txtStatus.TabIndex = 6;
-            this.txtStatus.GotFocus += new EventHandler(this.txtComments_GotFocus);
-            this.txtStatus.LostFocus += new EventHandler(this.txtComments_LostFocus);
+            this.txtStatus.GotFocus += new EventHandler(this.txtStatus_GotFocus);
+            this.txtStatus.LostFocus += new EventHandler(this.txtStatus_LostFocus);
             // 
             // label1
             // 
