@@ -370,9 +370,7 @@ namespace Wp7Theme
             jsonOut = jsonOut.Replace("\"comments\":{\"data\":[{\"", "LISTCOMMENTS");
             string[] _stream = func.explode(jsonOut, "{\"id\":\"");
             Post[] stream = new Post[_stream.Length];
-            int bb = 0;
-
-            bb = 1; // discard the first one
+            int bb = 1; // discard the first one
 
             for (; bb < _stream.Length; bb++)
             {

@@ -22,8 +22,7 @@ namespace Wp7Theme
         private void frmDialogModal_Load(object sender, EventArgs e)
         {
             bg.Image = clsScreenCapture.Snapshot(null, new Rectangle(0, 0, this.Width, this.Height));
-            Bitmap b;
-            b = new Bitmap(480, 200);
+            Bitmap b = new Bitmap(480, 200);
             using (Graphics g = Graphics.FromImage(b))
             {
                 g.Clear(Color.FromArgb(53, 53, 53));

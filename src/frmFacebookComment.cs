@@ -179,7 +179,7 @@ namespace Wp7Theme
                     if (color[i] < 250)
                         color[i] += 3;
                 }
-                loadingBars[i].ForeColor = Color.FromArgb((int)color[i], (int)color[i], (int)color[i]);
+                loadingBars[i].ForeColor = Color.FromArgb(color[i], color[i], color[i]);
 
             }
             if (loadingBars[1].Left > loadingLeft - 50 && loadingBars[1].Left < loadingLeft + 50)

@@ -189,7 +189,7 @@ namespace Wp7Theme
                     FileStream fsW = new FileStream("\\wp7s_gameshub.txt", FileMode.Create, FileAccess.Write);
                     // ASCII encodes one byte per character, so the string length equals the byte
                     // count.
-                    fsW.Write(Encoding.ASCII.GetBytes(newData), 0, Convert.ToInt32(newData.Length));
+                    fsW.Write(Encoding.ASCII.GetBytes(newData), 0, newData.Length);
                     fsW.Close();
                     loadSettings();
                 }
@@ -202,12 +202,11 @@ namespace Wp7Theme
             n.ShowDialog();
             if (!n.cancelled)
             {
-                string start = "";
-                start = "{" + n.path + ":" + n.imgPath;
+                string start = "{" + n.path + ":" + n.imgPath;
                 // Append creates the file if it is missing. Each entry carries its own leading
                 // '{', so appending keeps the format.
                 FileStream fsW = new FileStream("\\wp7s_gameshub.txt", FileMode.Append, FileAccess.Write);
-                fsW.Write(Encoding.ASCII.GetBytes(start), 0, Convert.ToInt32(start.Length));
+                fsW.Write(Encoding.ASCII.GetBytes(start), 0, start.Length);
                 fsW.Close();
                 loadSettings();
             }
