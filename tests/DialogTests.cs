@@ -68,7 +68,7 @@ public class DialogTests
         Ui.OnShown<frmNotification>(bar => Ui.Tap(bar, "lblMsg"));
         Assert.Equal("tmail.exe started", Notify("1 new e-mail", "VIEW_EMAIL"));
 
-        Ui.OnShown<frmNotification>(bar => Ui.Tap(bar, "btnDismiss"));
+        Ui.OnShown<frmNotification>(bar => Ui.Tap(bar, "btnHide"));
         Assert.Equal("", Notify("1 new text message", "VIEW_TEXT"));
     }
 
